@@ -141,6 +141,7 @@ public class guanqiaxinxi : MonoBehaviour {
 		{
 			zongshijian=1;
 		}
+		costTime = zongshijian;
 		costHour = zongshijian / 60;
 		达到时间.text = (costHour).ToString ()+"时"+(zongshijian - costHour*60).ToString()+"分";
 		if (fenge.checklan () == "en") {

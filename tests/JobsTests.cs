@@ -69,6 +69,7 @@ public class JobsTests
 		panel.openUI ();
 		Assert.True (panel.btn.GetComponent<btnGetTxt> ().地图模板.activeSelf);
 		Assert.False (panel.gameObject.activeSelf);
+		Assert.Equal (before + 135, PlayerPrefs.GetInt ("time"));
 		Assert.Equal (((before + 135) / 1440).ToString (), GameObject.Find ("活过的天数").GetComponent<Text> ().text);
 	}
 
