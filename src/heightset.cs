@@ -4,11 +4,9 @@ public class heightset : MonoBehaviour {
 	public void SetGridHeight(int num)
 	{
 		UnityEngine.UI.GridLayoutGroup gridLayoutGroup = GetComponent<UnityEngine.UI.GridLayoutGroup >();
-		// The height is computed from the child count and cell height; the position shift below is
-		// a fixed 1000 units.
 		float line = transform.childCount;
 		float gridheight = line * gridLayoutGroup.cellSize.y;//get height from how many child Object you have and cellsize
-		transform.localPosition = new Vector2(transform.localPosition.x, transform.localPosition.y-1000);
+		transform.localPosition = new Vector2(transform.localPosition.x, transform.localPosition.y-gridheight);
 	}	
 
 

@@ -80,4 +80,12 @@ public class JobsTests
 		Assert.Equal (100, PlayerPrefs.GetInt ("消灭怪物数量"));
 		Assert.Equal (4000, PlayerPrefs.GetInt ("钻石"));
 	}
+
+	[Fact]
+	public void GridMovesDownByItsHeight ()
+	{
+		GameObject grid = Program.Scene ("Hospital", 45, 0).掉落图片所有;
+		grid.AddComponent<heightset> ().SetGridHeight (4);
+		Assert.Equal (-400, grid.transform.localPosition.y);
+	}
 }
