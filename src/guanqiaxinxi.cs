@@ -143,9 +143,9 @@ public class guanqiaxinxi : MonoBehaviour {
 		}
 		costTime = zongshijian;
 		costHour = zongshijian / 60;
-		达到时间.text = (costHour).ToString ()+"时"+(zongshijian - costHour*60).ToString()+"分";
+		达到时间.text = costHour.ToString ()+"时"+(zongshijian - costHour*60).ToString()+"分";
 		if (fenge.checklan () == "en") {
-			达到时间.text = (costHour).ToString ()+"h"+(zongshijian - costHour*60).ToString()+"m";
+			达到时间.text = costHour.ToString ()+"h"+(zongshijian - costHour*60).ToString()+"m";
 		}
 		// Under one hour only minutes are shown, and under 30 minutes the label is blank.
 		if (costHour == 0 ) {
