@@ -61,7 +61,7 @@ public class guanqiaxinxi : MonoBehaviour {
 		{
 			int smallId= zhandouList[zd];
 			//根据小图id取出怪物怪物字符窜，然后提分成list
-			List<int> monsterList=new List<int>();//这个小地图的怪物
+			List<int> monsterList;//这个小地图的怪物
 			Debug.LogError("mapxiao_dic[smallId].monsterid=="+mapxiao_dic[smallId].monsterid+"zhandoustr=="+zhandoustr+"smallId=="+smallId);
 			monsterList=  fenge.str_to_int (mapxiao_dic[smallId].monsterid);
 			Debug.LogError(UnityEngine.Random.Range(99,9999)+"monsterList.Count=="+monsterList.Count);
